@@ -141,7 +141,9 @@ public class ApplicatorListener : MonoBehaviour, IDragHandler, IBeginDragHandler
             collision.transform.GetChild(1).gameObject.SetActive(true);
             collision.gameObject.GetComponent<ApplicatorListener>().enabled = true;
             UIManager.Instance.items[3].SetActive(true);
-            Level1GamePlay.Instance.directions[4].SetActive(true);
+            // Only Level 1 has the hints.
+            if (Level1GamePlay.Instance != null)
+                Level1GamePlay.Instance.directions[4].SetActive(true);
         }
 
 
@@ -161,9 +163,8 @@ public class ApplicatorListener : MonoBehaviour, IDragHandler, IBeginDragHandler
             // The coin total is read and written straight through PlayerPrefs with no floor, so a
             // player with fewer than 5 coins ends up with a negative balance.
             PlayerPrefs.SetInt("Coins", PlayerPrefs.GetInt("Coins")-5);
-            // Destroy of a list entry leaves a null slot in directions; any later code that calls
-            // SetActive on index 9 will then throw.
-            Destroy(Level1GamePlay.Instance.directions[9]);
+            if (Level1GamePlay.Instance != null)
+                Level1GamePlay.Instance.directions[9].SetActive(false);
         }
 
         if (this.gameObject.name == "burger(Clone)" && collision.gameObject.name == "demandburger")
@@ -176,10 +177,9 @@ public class ApplicatorListener : MonoBehaviour, IDragHandler, IBeginDragHandler
             collision.gameObject.SetActive(false);
             Level1GamePlay.Instance.fulfillment();
             UIManager.Instance.items[2].SetActive(true);
-            // The guide at directions[4] is destroyed here and again in the plain "burger" branch,
-            // while the bakedtikki branch calls SetActive on it. That only works if the patty step
-            // happens before either serve.
-            Destroy(Level1GamePlay.Instance.directions[4]);
+            // The guide at directions[4] is hidden, not destroyed: the bakedtikki branch shows it
+            // again for the next burger.
+            Level1GamePlay.Instance.directions[4].SetActive(false);
          
         }
 
@@ -209,7 +209,7 @@ public class ApplicatorListener : MonoBehaviour, IDragHandler, IBeginDragHandler
      
             GameObject.Destroy(gameObject);
 
-            Destroy(Level1GamePlay.Instance.directions[4]);
+            Level1GamePlay.Instance.directions[4].SetActive(false);
             // The achievement fires only if at least one of customers 8, 5 or 2 has both child 2
             // and child 3 of its child 2 inactive; all three customers and that child layout must
             // exist or GetChild throws.
