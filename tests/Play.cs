@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 // The stand-in is one shared world: tests run one at a time.
@@ -32,10 +33,15 @@ public abstract class Play : IDisposable
 		return go;
 	}
 
-	protected static void Frames(double seconds)
+	/// <summary>Runs the start's commands.</summary>
+	protected static void Do(params string[] commands)
 	{
-		for (int i = 0; i < seconds * Engine.FramesPerSecond; i++) Engine.Frame();
+		foreach (string command in commands) Commands.Run(command);
 	}
+
+	protected static GameObject Find(string name) { return GameObject.Find(name); }
+
+	protected static Button Button(string name) { return Find(name).GetComponent<Button>(); }
 
 	public void Dispose()
 	{

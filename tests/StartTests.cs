@@ -7,14 +7,7 @@ using Xunit;
 /// </summary>
 public class StartTests : Play
 {
-	static void Do(params string[] commands)
-	{
-		foreach (string command in commands) Commands.Run(command);
-	}
-
 	static GameScene Showing { get { return (GameScene)NavigationManager.instance.navigationStack.Peek(); } }
-
-	static Button Button(string name) { return GameObject.Find(name).GetComponent<Button>(); }
 
 	[Fact]
 	public void TheLaunchSceneOpensTheMainMenuWithOneOfEachManager()
