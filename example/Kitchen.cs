@@ -191,10 +191,13 @@ public static class Kitchen
 			GameObject bubble = Bubble("bubble", customer);
 			foreach (string order in orders[c])
 			{
-				GameObject wanted = order.StartsWith("demand") ? Bubble(order, bubble) : Child(order, bubble);
 				if (order.StartsWith("demand"))
 				{
-					Child("picture", wanted);
+					Child("picture", Bubble(order, bubble));
+				}
+				else
+				{
+					Child(order, bubble);
 				}
 			}
 
