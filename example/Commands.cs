@@ -80,13 +80,18 @@ public static class Commands
 
 	/// <summary>
 	/// The running screen (the top of NavigationManager's stack) as a tree of its active objects,
-	/// then the saved PlayerPrefs keys.
+	/// the loading overlay while it is up, then the saved PlayerPrefs keys.
 	/// </summary>
 	static void Show()
 	{
 		GameScene scene = (GameScene)NavigationManager.instance.navigationStack.Peek();
 		string name = scene == GameScene.MAINMENU ? "MainMenu" : scene == GameScene.SELECTION ? "Selection" : "Level" + (scene - GameScene.LEVEL0 + 1);
 		Print(GameObject.Find(name), "");
+		GameObject loading = GameObject.Find("LoadingScreen");
+		if (loading != null)
+		{
+			Print(loading, "");
+		}
 		Console.Write("PlayerPrefs:");
 		foreach (var kv in Engine.PlayerPrefsKeys)
 		{
@@ -98,6 +103,11 @@ public static class Commands
 	static void Print(GameObject go, string indent)
 	{
 		string line = indent + go.name;
+		Vector3 at = go.transform.localPosition;
+		if (at.x != 0f || at.y != 0f || at.z != 0f)
+		{
+			line += " at " + at.x.ToString("0.##", CultureInfo.InvariantCulture) + " " + at.y.ToString("0.##", CultureInfo.InvariantCulture);
+		}
 		Image image = go.GetComponent<Image>();
 		if (image != null)
 		{

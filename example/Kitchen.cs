@@ -181,7 +181,6 @@ public static class Kitchen
 		for (int c = 0; c < orders.Length; c++)
 		{
 			GameObject customer = Child("customer" + (c + 1), parent);
-			customer.transform.localPosition = new Vector3(-300f + 300f * c, 200f, 0f);
 			laidOut.Add(Child("calm", customer));
 			laidOut.Add(Child("impatient", customer, false));
 			laidOut.Add(customer);
@@ -208,6 +207,7 @@ public static class Kitchen
 				handler.fillArea = Child("bar", bar).AddComponent<Image>();
 				handler.max_Amount = 40f;
 			}
+			customer.transform.localPosition = new Vector3(-300f + 300f * c, 200f, 0f);
 		}
 		return laidOut.ToArray();
 	}

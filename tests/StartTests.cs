@@ -129,4 +129,19 @@ public class StartTests : Play
 		sound.SetBackgroundMusicPitch(2f);
 		Assert.Equal(2f, sound.Background.pitch);
 	}
+
+	[Fact]
+	public void ShowPrintsTheLoadingOverlayWhileItIsUpAndWhereTheScrollContentStands()
+	{
+		LaunchScene.Load();
+		Do("wait 0.35", "show");
+		Assert.Contains("  moreApp\nLoadingScreen\n  dot1\nPlayerPrefs:", Printed);
+
+		Do("click play", "wait 5.2");
+		int before = Printed.Length;
+		Do("show");
+		string shown = Printed.Substring(before);
+		Assert.StartsWith("Selection\n  content at 0 -376.68\n    level1\n", shown);
+		Assert.DoesNotContain("LoadingScreen", shown);
+	}
 }
