@@ -547,9 +547,9 @@ public class ApplicatorListener : MonoBehaviour, IDragHandler, IBeginDragHandler
 
 
         // Every recipe order checks the exact set of active topping children. For example, a
-        // tomatoburger needs child 3 on and child 2 off, so an extra topping is not accepted.
+        // tomatoburger needs child 3 on and children 2 and 4 off, so an extra topping is not accepted.
         if (this.gameObject.name == "burger(Clone)" && collision.gameObject.name == "tomatoburger" && this.gameObject.transform.GetChild(3).gameObject.activeInHierarchy &&
-           !this.gameObject.transform.GetChild(2).gameObject.activeInHierarchy)
+           !this.gameObject.transform.GetChild(2).gameObject.activeInHierarchy && !this.gameObject.transform.GetChild(4).gameObject.activeInHierarchy)
         {
             GameObject.Destroy(gameObject);
             collision.gameObject.SetActive(false);
@@ -562,7 +562,7 @@ public class ApplicatorListener : MonoBehaviour, IDragHandler, IBeginDragHandler
 
 
         if (this.gameObject.name == "burger(Clone)" && collision.gameObject.name == "saladburger" && this.gameObject.transform.GetChild(2).gameObject.activeInHierarchy &&
-           !this.gameObject.transform.GetChild(3).gameObject.activeInHierarchy)
+           !this.gameObject.transform.GetChild(3).gameObject.activeInHierarchy && !this.gameObject.transform.GetChild(4).gameObject.activeInHierarchy)
         {
             GameObject.Destroy(gameObject);
             collision.gameObject.SetActive(false);
@@ -583,7 +583,7 @@ public class ApplicatorListener : MonoBehaviour, IDragHandler, IBeginDragHandler
 
 
         if (this.gameObject.name == "burger(Clone)" && collision.gameObject.name == "tomatoSaladburger" && this.gameObject.transform.GetChild(2).gameObject.activeInHierarchy &&
-           this.gameObject.transform.GetChild(3).gameObject.activeInHierarchy)
+           this.gameObject.transform.GetChild(3).gameObject.activeInHierarchy && !this.gameObject.transform.GetChild(4).gameObject.activeInHierarchy)
         {
             
             GameObject.Destroy(gameObject);

@@ -26,13 +26,14 @@ public class NavigationManager : MonoBehaviour
 		get
 		{
 			// Lazy lookup covers callers that run before Awake; if no NavigationManager is in the
-			// loaded scene, FindObjectOfType returns null and the next line throws.
+			// loaded scene, it stays null.
 			if(_instance == null)
 			{
 				_instance = FindObjectOfType(typeof(NavigationManager)) as NavigationManager;
 				// Passing the GameObject keeps the whole object alive across scene loads, not just
 				// the component.
-				DontDestroyOnLoad (_instance.gameObject);
+				if (_instance != null)
+					DontDestroyOnLoad (_instance.gameObject);
 			}
 			
 			return _instance;

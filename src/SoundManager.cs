@@ -28,9 +28,10 @@ public class SoundManager : MonoBehaviour
 		{
 			if(_instance == null)
 			{
-				// Returns null when no SoundManager is loaded, which makes the next line throw.
+				// Stays null when no SoundManager is loaded.
 				_instance = FindObjectOfType(typeof(SoundManager)) as SoundManager;
-				DontDestroyOnLoad (_instance.gameObject);
+				if (_instance != null)
+					DontDestroyOnLoad (_instance.gameObject);
 			}
 			
 			return _instance;
