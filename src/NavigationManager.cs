@@ -339,7 +339,7 @@ public class NavigationManager : MonoBehaviour
     /// </summary>
     GameObject GetGameSceneInstance(GameObject prefab)
     {
-        GameObject gameSceneInstance = (GameObject)GameObject.Instantiate(prefab);
+        GameObject gameSceneInstance = GameObject.Instantiate(prefab);
 
         // remove "(clone)" from the game scene object's name
         gameSceneInstance.name = prefab.name;
