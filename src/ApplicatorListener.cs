@@ -193,8 +193,8 @@ public class ApplicatorListener : MonoBehaviour, IDragHandler, IBeginDragHandler
             this.gameObject.transform.GetChild(0).gameObject.SetActive(false);
             Level1GamePlay.Instance.AchievementUnlocked();
             collision.gameObject.SetActive(false);
-            // coffeeMaker runs before fulfillment, which keeps the same order as the tutorial
-            // coffee branch at 203.
+            // coffeeMaker runs before fulfillment, in the same order as the tutorial coffee branch
+            // below.
             Level1GamePlay.Instance.coffeeMaker();
             Level1GamePlay.Instance.fulfillment();
 
