@@ -32,8 +32,8 @@ public class CustomerHandler10 : MonoBehaviour {
 	void decreaseHealth(){
 		// Drains per frame, not per second: max_Amount 10 empties in 1000 frames.
 		cur_Amount -= 0.01f;
-		float amt = cur_Amount / max_Amount;
-		setAmount(amt);
+		float amount = cur_Amount / max_Amount;
+		setAmount(amount);
 		if(fillArea.fillAmount <= 0.3f) {
 			gameObject.transform.parent.transform.GetChild(0).gameObject.SetActive(false);
 			gameObject.transform.parent.transform.GetChild(1).gameObject.SetActive(true);

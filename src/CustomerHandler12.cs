@@ -39,9 +39,9 @@ public class CustomerHandler12 : MonoBehaviour {
 		cur_Amount = cur_Amount-0.01f;
 
 		// e.g. 3 of 10 gives 0.3.
-		float difference_amount = cur_Amount / max_Amount;
+		float amount = cur_Amount / max_Amount;
 
-		setAmount (difference_amount);
+		setAmount (amount);
 
 		if (fillArea.fillAmount <= 0.3f) {
 

@@ -37,8 +37,8 @@ public class CustomerHandler13 : MonoBehaviour
         // Fixed step per frame, not per second: with max_Amount 10 the bar empties after 1000
         // frames.
         cur_Amount -= 0.01f;
-        float Amountremain = cur_Amount / max_Amount;
-        setAmount(Amountremain);
+        float amount = cur_Amount / max_Amount;
+        setAmount(amount);
         if (fillArea.fillAmount <= 0.3f)
         {
             transform.parent.transform.GetChild(0).gameObject.SetActive(false);

@@ -32,8 +32,8 @@ public class CustomerHandler15 : MonoBehaviour
 		// Drains per frame, not per second: max_Amount 6 empties after 600 frames, which is 10 s
 		// at 60 fps.
 		cur_Amount -= .01f;
-		float _value = cur_Amount / max_Amount;
-		setAmount(_value);
+		float amount = cur_Amount / max_Amount;
+		setAmount(amount);
 		if (fillArea.fillAmount <= .3f)
 		{
 			gameObject.transform.parent.transform.GetChild(0).gameObject.SetActive(false);

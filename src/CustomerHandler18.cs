@@ -27,8 +27,8 @@ public class CustomerHandler18 : MonoBehaviour
     {
         // Drains a fixed 0.01 per frame, so emptying speed follows frame rate.
         cur_Amount -= 0.01f;
-        float change_Amount = (cur_Amount / max_Amount);
-        setAmount(change_Amount);
+        float amount = (cur_Amount / max_Amount);
+        setAmount(amount);
         if (fillArea.fillAmount <= 0.3f)
         {
             // Parent needs at least two children: child 0 is the content look, child 1 the unhappy

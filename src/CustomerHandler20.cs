@@ -35,8 +35,8 @@ public class CustomerHandler20 : MonoBehaviour
         // Fixed step per frame, not per second: max_Amount 10 empties after 1000 frames.
         cur_Amount -= 0.01f;
 
-        float Amount = cur_Amount / max_Amount;
-        setAmount(Amount);
+        float amount = cur_Amount / max_Amount;
+        setAmount(amount);
 
         if (fillArea.fillAmount <= 0.30f)
         {

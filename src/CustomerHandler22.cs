@@ -38,8 +38,8 @@ public class CustomerHandler22 : MonoBehaviour
     {
         // Drains per frame, not per second; with max_Amount 10 it empties after 1000 frames.
         cur_Amount -= 0.01f;
-        float current_Service_Fraction = cur_Amount / max_Amount;
-        setAmount(current_Service_Fraction);
+        float amount = cur_Amount / max_Amount;
+        setAmount(amount);
         if (fillArea.fillAmount <= 0.3f)
         {
             // Expects the parent's first two children to be the two looks.

@@ -36,8 +36,8 @@ public class CustomerHandler23 : MonoBehaviour
 	{
 		// Fixed step per frame; max_Amount 5 empties after 500 frames.
 		cur_Amount -= 0.01f;
-		float calcAmount = cur_Amount / max_Amount;
-		setAmount(calcAmount);
+		float amount = cur_Amount / max_Amount;
+		setAmount(amount);
 
 		if (fillArea.fillAmount <= 0.30f)
 		{

@@ -35,9 +35,9 @@ public class CustomerHandler24 : MonoBehaviour {
 	void decreaseHealth () {
 		// Drains per frame, not per second: with max_Amount 10 the bar empties after 1000 frames.
 		cur_Amount -= 0.01f;
-		float mcAmount = cur_Amount / max_Amount;
+		float amount = cur_Amount / max_Amount;
 
-		setAmount (mcAmount);
+		setAmount (amount);
 
 		if (fillArea.fillAmount <= (0.3f)) 
 		{

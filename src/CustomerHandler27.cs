@@ -42,8 +42,8 @@ public class CustomerHandler27 : MonoBehaviour
         // Fixed step per frame: with max_Amount 10, the bar empties after 1000 frames.
         cur_Amount -= .01f;
 
-        float temp = cur_Amount / max_Amount;
-        setAmount(temp);
+        float amount = cur_Amount / max_Amount;
+        setAmount(amount);
 
         if (fillArea.fillAmount <= .3f)
         {

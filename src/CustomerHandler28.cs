@@ -45,8 +45,8 @@ public class CustomerHandler28 : MonoBehaviour
         // Fixed step per frame, not scaled by Time.deltaTime.
         cur_Amount -= 0.01f;
 
-        float calcHealth = cur_Amount / max_Amount;
-        setAmount(calcHealth);
+        float amount = cur_Amount / max_Amount;
+        setAmount(amount);
 
         if (fillArea.fillAmount <= 0.3f)
         {

@@ -32,9 +32,9 @@ public class CustomerHandler29 : MonoBehaviour {
     void decreaseHealth(){
         // Fixed drain per frame: with max_Amount 10, the bar empties after 1000 frames.
         cur_Amount = cur_Amount - 0.01f;
-        float setStart = cur_Amount / max_Amount;
+        float amount = cur_Amount / max_Amount;
 
-        setAmount(setStart);
+        setAmount(amount);
 
         if (fillArea.fillAmount <= 0.3f)
         {

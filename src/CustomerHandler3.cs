@@ -32,8 +32,8 @@ public class CustomerHandler3 : MonoBehaviour
     {
         // Fixed step per frame, so emptying takes max_Amount/0.01 frames, e.g. 100 → 10000 frames.
         cur_Amount -= 0.01f;
-        float a = cur_Amount / max_Amount;
-        setAmount(a);
+        float amount = cur_Amount / max_Amount;
+        setAmount(amount);
 
         if (fillArea.fillAmount <= 0.3f)
         {

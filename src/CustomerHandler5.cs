@@ -32,8 +32,8 @@ public class CustomerHandler5 : MonoBehaviour
     {
         // Drains per frame: max_Amount 10 empties after 1000 frames.
         cur_Amount = cur_Amount - 0.01f;
-        float amnt = cur_Amount / max_Amount;
-        setAmount(amnt);
+        float amount = cur_Amount / max_Amount;
+        setAmount(amount);
         if (fillArea.fillAmount <= 0.3f)
         {
             // The parent needs at least two children; child 1 replaces child 0.

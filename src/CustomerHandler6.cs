@@ -37,8 +37,8 @@ public class CustomerHandler6 : MonoBehaviour
         void decreaseHealth(){
             // Drains per frame, not per second; with max_Amount 10 the bar lasts 1000 frames.
             cur_Amount = cur_Amount - 0.01f ;
-            float calc = cur_Amount / max_Amount;
-            setAmount(calc);
+            float amount = cur_Amount / max_Amount;
+            setAmount(amount);
 
             if (fillArea.fillAmount <= 0.3f){
                  // Needs the parent to have at least two children.
