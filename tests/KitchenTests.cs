@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// The gameplay jobs, played on the start's level screens with the start's commands.
+/// The kitchen of every level, played on the start's level screens with the start's commands.
 /// </summary>
 public class KitchenTests : Play
 {

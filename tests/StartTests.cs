@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// The start's jobs, played from the launch scene with the start's commands.
+/// The launch scene, its menus and the level selection, played with the start's commands.
 /// </summary>
 public class StartTests : Play
 {
